@@ -2,8 +2,6 @@ using System;
 using Microsoft.Win32;
 using System.Drawing;
 using System.Windows.Forms;
-using HL7DT = MinoTia.HL7.DataTypes;
-using Janus.Windows.UI.CommandBars;
 
 namespace MinoTia.DocumentManagement.Dicom
 {
