@@ -108,6 +108,8 @@ namespace MinoTia.DocumentManagement.Dicom
             // file.
             string fileName = Utilities.DocumentManagementUtility.CreateFile(Guid.NewGuid().ToString() + ".dcm", _document.Data);
             DicomViewerForm dvf = new DicomViewerForm(fileName);
+            // The viewer never changes the document; the host only learns that it was closed.
+            dvf.FormClosed += delegate { OnViewerDiscarded(false); };
             dvf.Show();
         }
 

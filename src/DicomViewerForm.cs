@@ -79,7 +79,7 @@ namespace MinoTia.DocumentManagement.Dicom
         private void EnableDisableButtons()
         {
             // Single-slice images get no slice stepping and no mosaic view.
-            _tsbNextSlice.Enabled = _viewer.DCMimageSlices > 1 && _viewer.DCMslice < _viewer.DCMimageSlices;
+            _tsbNextSlice.Enabled = _viewer.DCMimageSlices > 1 && _viewer.DCMslice < _viewer.DCMimageSlices - 1;
             _tsbPrevSlice.Enabled = _viewer.DCMimageSlices > 1 && _viewer.DCMslice > 0;
             _tsbShowMosaic.Enabled = _viewer.DCMimageSlices > 1;
         }
