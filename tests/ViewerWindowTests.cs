@@ -18,8 +18,9 @@ namespace Tests
 
         private void Initialize(byte[] data)
         {
-            _plugin.Initialize(null, null, new DMContext());
-            _plugin.Initialize(null, _plugin.CreateFile(data, "scan.dcm"), new DMContext());
+            DMContext context = new DMContext();
+            _plugin.Initialize(null, null, context);
+            _plugin.Initialize(null, _plugin.CreateFile(data, "scan.dcm"), context);
         }
 
         private void Open(byte[] data)
