@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Microsoft.Win32;
 using System.Drawing;
 using System.Windows.Forms;
@@ -105,9 +106,10 @@ namespace MinoTia.DocumentManagement.Dicom
         public void Open()
         {
             // The viewer form reads from disk, so each call writes the bytes to a new GUID-named
-            // file.
+            // file, deleted once the form is disposed.
             string fileName = Utilities.DocumentManagementUtility.CreateFile(Guid.NewGuid().ToString() + ".dcm", _document.Data);
             DicomViewerForm dvf = new DicomViewerForm(fileName);
+            dvf.Disposed += delegate { File.Delete(fileName); };
             // The viewer never changes the document; the host only learns that it was closed.
             dvf.FormClosed += delegate { OnViewerDiscarded(false); };
             dvf.Show();
@@ -118,7 +120,7 @@ namespace MinoTia.DocumentManagement.Dicom
             get
             {
                 // A new file is written on every access, though the control is built once and
-                // reused with its FileName repointed.
+                // reused with its FileName repointed; the file it showed before is deleted.
                 string fileName = Utilities.DocumentManagementUtility.CreateFile(Guid.NewGuid().ToString() + ".dcm", _document.Data);
 
                 if (_previewControl == null)
@@ -129,7 +131,10 @@ namespace MinoTia.DocumentManagement.Dicom
                         null); 
                 }
 
+                string previousFileName = ((DicomViewerControl)_previewControl.Control).FileName;
                 ((DicomViewerControl)_previewControl.Control).FileName = fileName;
+                if (!string.IsNullOrEmpty(previousFileName))
+                    File.Delete(previousFileName);
 
                 return _previewControl;
             }

@@ -75,6 +75,7 @@ namespace Tests
 
             Assert.Same(first.Control, second.Control);
             Assert.NotEqual(firstFile, secondFile);
+            Assert.False(File.Exists(firstFile));
             Assert.Equal(data, File.ReadAllBytes(secondFile));
             Assert.False(((AxezDICOMX)second.Control.Controls.Find("_viewer", true)[0]).DCMtoolbar);
         }
@@ -149,15 +150,17 @@ namespace Tests
         }
 
         [Fact]
-        public void ExitClosesTheWindowAndTellsTheHostTheDocumentIsUnchanged()
+        public void ExitClosesTheWindowDeletesItsCopyAndTellsTheHostTheDocumentIsUnchanged()
         {
             Open(File.ReadAllBytes("sample.dcm"));
+            string fileName = _viewer.DCMfilename;
             ViewerDiscardedEventArgs discarded = null;
             _plugin.ViewerDiscarded += (sender, e) => discarded = e;
 
             ((ToolStripMenuItem)_form.MainMenuStrip.Items["fileToolStripMenuItem"]).DropDownItems["exitToolStripMenuItem"].PerformClick();
 
             Assert.False(_form.Visible);
+            Assert.False(File.Exists(fileName));
             Assert.NotNull(discarded);
             Assert.False(discarded.DocumentChanged);
         }
