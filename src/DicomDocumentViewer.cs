@@ -54,7 +54,7 @@ namespace MinoTia.DocumentManagement.Dicom
             // Every new file, clones included, is tagged as imaging with LOINC 18748-4 so it is
             // listed as a diagnostic imaging report.
             file.ClassCode = "IMAGING";
-            file.Properties["typeCode"] = new MinoTia.HL7.ITS.CV("18748-4", "2.16.840.1.113883.6.1", "LOINC", null, "Diagnostic Imaging Report", null); ;
+            file.Properties["typeCode"] = new MinoTia.HL7.ITS.CV("18748-4", "2.16.840.1.113883.6.1", "LOINC", null, "Diagnostic Imaging Report", null);
 
             return file;
         }
@@ -125,8 +125,7 @@ namespace MinoTia.DocumentManagement.Dicom
 
                 if (_previewControl == null)
                 {
-                    DicomViewerControl dvc = new DicomViewerControl();
-                    _previewControl = new PreviewControlBase(dvc, 
+                    _previewControl = new PreviewControlBase(new DicomViewerControl(), 
                         null,
                         null); 
                 }
